@@ -1,0 +1,10 @@
+using System;
+using UnityEngine;
+
+public class PurchaseAdController : MonoBehaviour
+{
+	private void Start()
+	{
+		UnityEngine.Object.Destroy(base.gameObject);
+	}
+}
