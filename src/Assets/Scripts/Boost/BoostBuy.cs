@@ -52,9 +52,9 @@ public class BoostBuy : MonoBehaviour
 		decimal.TryParse(Server.GetBind("boostx"), out decimal boostx);
 		if (User.chip >= this.cost[this.id])
 		{
-			yield return base.StartCoroutine(ServerManager.instance.ServerToLocal());
+			yield return base.StartCoroutine(SMonoBehaviour<ServerManager>.Instance.ServerToLocal());
 			User.chip -= this.cost[this.id];
-			yield return base.StartCoroutine(ServerManager.instance.LocalToServer(false));
+			yield return base.StartCoroutine(SMonoBehaviour<ServerManager>.Instance.LocalToServer(false));
 			this.SM.PlaySE(7);
 		}
 		else

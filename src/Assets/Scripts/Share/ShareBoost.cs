@@ -95,6 +95,7 @@ public class ShareBoost : MonoBehaviour
 			}
 		}
 		this.SM.PlaySE(1);
+		base.Invoke("DelayPresent", this.delayPresentTime);
 	}
 
 	private void DelayPresent()

@@ -1,0 +1,4 @@
+public static class App
+{
+	public static bool isPostBoost;
+}
