@@ -20,10 +20,10 @@ public static class Scene
 		managers.AddComponent<DataManager>();
 		managers.AddComponent<AudioSource>();
 		managers.AddComponent<SoundManager>().SE = Enumerable.Range(0, 8).Select(i => new AudioClip { name = "se" + i }).ToArray();
-		GameObject filter = Scene.Add<SpriteRenderer>("Filter").gameObject;
-		filter.GetComponent<SpriteRenderer>().color = new Color(0f, 0f, 0f, 0.5f);
-		filter.SetActive(false);
-		managers.AddComponent<FilterManager>().Filter = filter;
+		SpriteRenderer filter = Scene.Add<SpriteRenderer>("Filter");
+		filter.color = new Color(0f, 0f, 0f, 0.5f);
+		filter.gameObject.SetActive(false);
+		managers.AddComponent<FilterManager>().Filter = filter.gameObject;
 		new GameObject("Main Camera").AddComponent<Camera>();
 
 		PopupInit popupInit = new GameObject("PopupInit").AddComponent<PopupInit>();
