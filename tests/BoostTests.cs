@@ -36,6 +36,13 @@ public class BoostTests : SceneTest
 	}
 
 	[Fact]
+	public void ASecondTouchWhileTheBuyIsSyncingSpendsNothing()
+	{
+		this.Do("OnTouch BoostStart", "OnTouch bt_buy2", "OnTouch bt_buy2", "wait 0.3");
+		Assert.Equal(60, GameServer.chip);
+	}
+
+	[Fact]
 	public void TooFewPresentsShakeThePopupAndSpendNothing()
 	{
 		GameServer.chip = 30;

@@ -9,6 +9,8 @@ public class BoostBuy : MonoBehaviour
 
 	public int id;
 
+	private static bool isBuying;
+
 	private int[] cost = new int[]
 	{
 		20,
@@ -28,6 +30,7 @@ public class BoostBuy : MonoBehaviour
 	private void Start()
 	{
 		this.SM = SMonoBehaviour<SoundManager>.Instance;
+		BoostBuy.isBuying = false;
 		this.id = 0;
 		int.TryParse(base.gameObject.name.Replace("bt_buy", string.Empty), out this.id);
 		if (this.id == 0 || this.id > this.cost.Length)
@@ -48,10 +51,15 @@ public class BoostBuy : MonoBehaviour
 
 	private IEnumerator LateBuy()
 	{
+		if (BoostBuy.isBuying)
+		{
+			yield break;
+		}
 		decimal.TryParse(Server.GetBind("boosttime"), out decimal boosttime);
 		decimal.TryParse(Server.GetBind("boostx"), out decimal boostx);
 		if (User.chip >= this.cost[this.id])
 		{
+			BoostBuy.isBuying = true;
 			yield return base.StartCoroutine(SMonoBehaviour<ServerManager>.Instance.ServerToLocal());
 			User.chip -= this.cost[this.id];
 			yield return base.StartCoroutine(SMonoBehaviour<ServerManager>.Instance.LocalToServer(false));
