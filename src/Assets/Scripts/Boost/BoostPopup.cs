@@ -6,9 +6,9 @@ using UnityEngine;
 
 public class BoostPopup : MonoBehaviour
 {
-	private ServerManager SM;
+	private ServerManager SvM;
 
-	private SoundManager Sm;
+	private SoundManager SM;
 
 	public GameObject Popup;
 
@@ -30,8 +30,8 @@ public class BoostPopup : MonoBehaviour
 
 	private void Start()
 	{
-		this.SM = SMonoBehaviour<ServerManager>.Instance;
-		this.Sm = SMonoBehaviour<SoundManager>.Instance;
+		this.SvM = SMonoBehaviour<ServerManager>.Instance;
+		this.SM = SMonoBehaviour<SoundManager>.Instance;
 		this.animator = base.GetComponent<Animator>();
 		this.isFirstOpen = false;
 	}
@@ -120,7 +120,7 @@ public class BoostPopup : MonoBehaviour
 		}
 		this.animator.SetBool("shake", true);
 		this.isAnim = true;
-		this.Sm.PlaySE(2);
+		this.SM.PlaySE(2);
 		this.state = Animator.StringToHash("Base Layer.CantBuy");
 		base.StartCoroutine(this.CheckState());
 	}
