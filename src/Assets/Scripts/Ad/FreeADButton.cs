@@ -55,9 +55,9 @@ public class FreeADButton : MonoBehaviour
 			SMonoBehaviour<PopupInit>.Instance.OnPopupUpdate(posterDesc, posterpath, base.gameObject, 0);
 			return;
 		}
-		GameObject prefab = UnityEngine.Object.Instantiate(Resources.Load("PurchaseScene/BoostStart/RewardPopup_Double")) as GameObject;
-		prefab.name = "RewardPopup";
-		prefab.SetActive(true);
+		GameObject popup = UnityEngine.Object.Instantiate(Resources.Load("PurchaseScene/BoostStart/RewardPopup_Double")) as GameObject;
+		popup.name = "RewardPopup";
+		popup.SetActive(true);
 	}
 
 	private void OnBuy()

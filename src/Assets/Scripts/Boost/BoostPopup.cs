@@ -56,31 +56,31 @@ public class BoostPopup : MonoBehaviour
 			this.Popup = item.gameObject;
 		}
 		this.Popup.SetActive(true);
-		foreach (Transform item2 in this.Popup.transform)
+		foreach (Transform item in this.Popup.transform)
 		{
-			GameObject gameObject = item2.gameObject;
-			switch (gameObject.name)
+			GameObject child = item.gameObject;
+			switch (child.name)
 			{
 			case "Title":
-				this.Title = gameObject;
+				this.Title = child;
 				break;
 			case "Explain":
-				this.Desc = gameObject;
+				this.Desc = child;
 				break;
 			case "bt_buy1":
-				this.bt_buy[0] = gameObject;
+				this.bt_buy[0] = child;
 				break;
 			case "bt_buy2":
-				this.bt_buy[1] = gameObject;
+				this.bt_buy[1] = child;
 				break;
 			case "bt_buy3":
-				this.bt_buy[2] = gameObject;
+				this.bt_buy[2] = child;
 				break;
 			case "bt_buy4":
-				this.bt_buy[3] = gameObject;
+				this.bt_buy[3] = child;
 				break;
 			case "bt_close":
-				this.bt_close = gameObject;
+				this.bt_close = child;
 				break;
 			}
 		}

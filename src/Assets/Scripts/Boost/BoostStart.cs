@@ -65,10 +65,10 @@ public class BoostStart : MonoBehaviour
 			return;
 		}
 		base.StartCoroutine(SMonoBehaviour<ServerManager>.Instance.ServerToLocal());
-		GameObject gameObject = UnityEngine.Object.Instantiate(Resources.Load("PurchaseScene/BoostStart/BoostPopup")) as GameObject;
-		gameObject.name = "BoostPopup";
-		gameObject.SetActive(true);
-		gameObject.SendMessage("OnPopupUpdate", base.gameObject);
+		GameObject popup = UnityEngine.Object.Instantiate(Resources.Load("PurchaseScene/BoostStart/BoostPopup")) as GameObject;
+		popup.name = "BoostPopup";
+		popup.SetActive(true);
+		popup.SendMessage("OnPopupUpdate", base.gameObject);
 	}
 
 	private void OnBuy()
