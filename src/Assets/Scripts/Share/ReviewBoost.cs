@@ -64,14 +64,14 @@ public class ReviewBoost : MonoBehaviour
 		}
 		else
 		{
-			string[] posterDesc2 = new string[]
+			string[] posterDesc = new string[]
 			{
 				"評価してください☆",
 				"良かったらゲームを評価してください☆",
 				string.Empty,
 				"ok"
 			};
-			SMonoBehaviour<PopupInit>.Instance.OnPopupUpdate(posterDesc2, posterpath, base.gameObject, 0);
+			SMonoBehaviour<PopupInit>.Instance.OnPopupUpdate(posterDesc, posterpath, base.gameObject, 0);
 		}
 	}
 
@@ -92,13 +92,13 @@ public class ReviewBoost : MonoBehaviour
 		{
 			return;
 		}
-		int num2 = 0;
-		int.TryParse(Server.GetBind("reviewPoint"), out num2);
-		if (num2 <= 0)
+		int reviewPoint = 0;
+		int.TryParse(Server.GetBind("reviewPoint"), out reviewPoint);
+		if (reviewPoint <= 0)
 		{
 			return;
 		}
-		User.chip += num2;
+		User.chip += reviewPoint;
 		this.SM.PlaySE(1);
 		base.StartCoroutine(SMonoBehaviour<ServerManager>.Instance.LocalToServer(true));
 	}

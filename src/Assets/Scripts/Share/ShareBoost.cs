@@ -56,14 +56,14 @@ public class ShareBoost : MonoBehaviour
 		}
 		else
 		{
-			string[] posterDesc2 = new string[]
+			string[] posterDesc = new string[]
 			{
 				"シェアしてブースト！",
 				"SNSにシェアすると\n1分間生産スピードが\n2倍にアップする\n彼のプレゼントがもらえる！",
 				string.Empty,
 				"server"
 			};
-			SMonoBehaviour<PopupInit>.Instance.OnPopupUpdate(posterDesc2, posterpath, base.gameObject, 0);
+			SMonoBehaviour<PopupInit>.Instance.OnPopupUpdate(posterDesc, posterpath, base.gameObject, 0);
 		}
 	}
 
