@@ -14,8 +14,8 @@ public class LinkLine : MonoBehaviour
 	{
 		this.OnLongTouchEnd();
 		string text = SMonoBehaviour<DataManager>.Instance.Rep(Server.GetBind("share_text"));
-		string bind = Server.GetBind("share_url");
-		Intent.Share(text, bind, Application.persistentDataPath + "/title.png", Server.GetBind("facebook_url"), "line://msg/image/" + Application.persistentDataPath + "/title.png");
+		string url = Server.GetBind("share_url");
+		Intent.Share(text, url, Application.persistentDataPath + "/title.png", Server.GetBind("facebook_url"), "line://msg/image/" + Application.persistentDataPath + "/title.png");
 		SMonoBehaviour<SoundManager>.Instance.PlaySE(1);
 	}
 

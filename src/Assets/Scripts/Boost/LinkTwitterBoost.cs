@@ -8,27 +8,27 @@ public class LinkTwitterBoost : MonoBehaviour
 	{
 		App.isPostBoost = true;
 		string text = SMonoBehaviour<DataManager>.Instance.Rep(Server.GetBind("share_text"));
-		string bind = Server.GetBind("share_url");
+		string url = Server.GetBind("share_url");
 		if (SMonoBehaviour<PopupInit>.Instance.shareType == "screenshot")
 		{
-			Intent.OnPostToTwitter(text, bind, Application.persistentDataPath + "/Img/src.png");
+			Intent.OnPostToTwitter(text, url, Application.persistentDataPath + "/Img/src.png");
 		}
 		else if (SMonoBehaviour<PopupInit>.Instance.shareType == "server")
 		{
-			Intent.OnPostToTwitter(text, bind, Application.persistentDataPath + "/title.png");
+			Intent.OnPostToTwitter(text, url, Application.persistentDataPath + "/title.png");
 		}
 		else if (SMonoBehaviour<PopupInit>.Instance.shareType == "achievement")
 		{
-			string text2 = SMonoBehaviour<PopupInit>.Instance.path.Replace(".png", "L.png");
-			Debug.Log(text2);
-			Sprite sprite = Util.GetSprite(text2, new Vector2(0.5f, 0.5f));
+			string largePath = SMonoBehaviour<PopupInit>.Instance.path.Replace(".png", "L.png");
+			Debug.Log(largePath);
+			Sprite sprite = Util.GetSprite(largePath, new Vector2(0.5f, 0.5f));
 			if (sprite != null)
 			{
-				Intent.OnPostToTwitter(text, bind, Application.persistentDataPath + "/Img/" + text2);
+				Intent.OnPostToTwitter(text, url, Application.persistentDataPath + "/Img/" + largePath);
 			}
 			else
 			{
-				Intent.OnPostToTwitter(text, bind, Application.persistentDataPath + "/Img/" + SMonoBehaviour<PopupInit>.Instance.path);
+				Intent.OnPostToTwitter(text, url, Application.persistentDataPath + "/Img/" + SMonoBehaviour<PopupInit>.Instance.path);
 			}
 		}
 	}

@@ -71,27 +71,27 @@ public class ShareBoost : MonoBehaviour
 	{
 		App.isPostBoost = true;
 		string text = SMonoBehaviour<DataManager>.Instance.Rep(Server.GetBind("share_text"));
-		string bind = Server.GetBind("share_url");
+		string url = Server.GetBind("share_url");
 		if (SMonoBehaviour<PopupInit>.Instance.shareType == "screenshot")
 		{
-			Intent.Share(text, bind, Application.persistentDataPath + "/Img/src.png", Server.GetBind("facebook_url"), "line://msg/image/" + Application.persistentDataPath + "/Img/src.png");
+			Intent.Share(text, url, Application.persistentDataPath + "/Img/src.png", Server.GetBind("facebook_url"), "line://msg/image/" + Application.persistentDataPath + "/Img/src.png");
 		}
 		else if (SMonoBehaviour<PopupInit>.Instance.shareType == "server")
 		{
-			Intent.Share(text, bind, Application.persistentDataPath + "/title.png", Server.GetBind("facebook_url"), "line://msg/image/" + Application.persistentDataPath + "/title.png");
+			Intent.Share(text, url, Application.persistentDataPath + "/title.png", Server.GetBind("facebook_url"), "line://msg/image/" + Application.persistentDataPath + "/title.png");
 		}
 		else if (SMonoBehaviour<PopupInit>.Instance.shareType == "achievement")
 		{
-			string text2 = SMonoBehaviour<PopupInit>.Instance.path.Replace(".png", "L.png");
-			Debug.Log(text2);
-			Sprite sprite = Util.GetSprite(text2, new Vector2(0.5f, 0.5f));
+			string largePath = SMonoBehaviour<PopupInit>.Instance.path.Replace(".png", "L.png");
+			Debug.Log(largePath);
+			Sprite sprite = Util.GetSprite(largePath, new Vector2(0.5f, 0.5f));
 			if (sprite != null)
 			{
-				Intent.Share(text, bind, Application.persistentDataPath + "/Img/" + text2, Server.GetBind("facebook_url"), "line://msg/image/" + Application.persistentDataPath + "/Img/" + text2);
+				Intent.Share(text, url, Application.persistentDataPath + "/Img/" + largePath, Server.GetBind("facebook_url"), "line://msg/image/" + Application.persistentDataPath + "/Img/" + largePath);
 			}
 			else
 			{
-				Intent.Share(text, bind, Application.persistentDataPath + "/Img/" + SMonoBehaviour<PopupInit>.Instance.path, Server.GetBind("facebook_url"), "line://msg/image/" + Application.persistentDataPath + "/Img/" + SMonoBehaviour<PopupInit>.Instance.path);
+				Intent.Share(text, url, Application.persistentDataPath + "/Img/" + SMonoBehaviour<PopupInit>.Instance.path, Server.GetBind("facebook_url"), "line://msg/image/" + Application.persistentDataPath + "/Img/" + SMonoBehaviour<PopupInit>.Instance.path);
 			}
 		}
 		this.SM.PlaySE(1);
